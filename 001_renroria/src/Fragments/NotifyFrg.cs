@@ -12,6 +12,7 @@ using Java.Lang;
 using renroria.NotificationActivity;
 using renroria.Models;
 using renroria.TransferItemModule;
+using renroria.Mergin;
 using System.Collections.Generic;
 using Android.Content.Res;
 

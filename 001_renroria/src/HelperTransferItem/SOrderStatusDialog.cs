@@ -88,7 +88,7 @@ namespace renroria.HelperTransferItem
             string URI = "http://orders.example/SalesOrder_WS/api/Sales/DownloadOrderItem?AgentCode="+ Uri.EscapeDataString(AgentCode ?? "") + "&OrderNo="+ Uri.EscapeDataString(OrderNo ?? "");
 
 
-            var request = new HttpWebRequest(new Uri(URI));
+            var request = (HttpWebRequest)WebRequest.Create(new Uri(URI));
             request.ContentType = "text/html";
             request.Method = "GET";
 

@@ -15,7 +15,7 @@ using Android.Views;
 using Android.Widget;
 using Com.Airbnb.Lottie;
 using Java.Util;
-using LGSamsung.Mergin;
+using renroria.Mergin;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Json;
@@ -128,7 +128,7 @@ namespace renroria.Login
             System.Console.WriteLine("APK Version : " + Constants.onVersionString(this));
 
 
-            HttpWebRequest httpWebRequest = new HttpWebRequest(uri);
+            HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(uri);
             httpWebRequest.ContentType = "text/html";
             httpWebRequest.Method = "GET";
             httpWebRequest.Timeout = 5000;

@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Preferences;
+using Android.Support.V7.App;
+using Android.Widget;
+using Newtonsoft.Json;
+using renroria.HelperTransferItem;
+using renroria.Models;
+
+namespace renroria.TransferItemModule
+{
+    [Activity(Label = "Scan Items", Theme = "@style/AppTheme")]
+    public class SOrderScanItems : AppCompatActivity
+    {
+        Android.Support.V7.Widget.Toolbar toolbar;
+        TextView ScanQtyTxtV;
+        EditText SerialNoEdit;
+        ListView ScanItemListView;
+        CustomerListAdapter adapter;
+        List<CustomerItemsModel> items = new List<CustomerItemsModel>();
+        ISharedPreferences prefs;
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.SOrderScanItems);
+
+            toolbar = FindViewById<Android.Support.V7.Widget.Toolbar>(Resource.Id.toolbar);
+            SetSupportActionBar(toolbar);
+            if (SupportActionBar != null)
+            {
+                SupportActionBar.SetDisplayShowHomeEnabled(true);
+                SupportActionBar.SetDisplayHomeAsUpEnabled(true);
+            }
+            toolbar.NavigationClick += (sender, e) => Finish();
+
+            prefs = PreferenceManager.GetDefaultSharedPreferences(this);
+            FindViewById<TextView>(Resource.Id.ScanOrderNoTxtV).Text = prefs.GetString("OrderNo", "");
+            ScanQtyTxtV = FindViewById<TextView>(Resource.Id.ScanQtyTxtV);
+            ScanQtyTxtV.Text = prefs.GetString("FullfilQty", "") + "/" + prefs.GetString("OrderQty", "");
+
+            SerialNoEdit = FindViewById<EditText>(Resource.Id.SerialNoEdit);
+            ScanItemListView = FindViewById<ListView>(Resource.Id.ScanItemListView);
+            adapter = new CustomerListAdapter(this, items);
+            ScanItemListView.Adapter = adapter;
+
+            FindViewById<Button>(Resource.Id.AddSerialBtn).Click += AddSerialBtn_Click;
+            FindViewById<Button>(Resource.Id.DeleteItemBtn).Click += DeleteItemBtn_Click;
+            FindViewById<Button>(Resource.Id.StatusBtn).Click += (sender, e) => new SOrderStatusDialog().Show(FragmentManager, "SOrderStatusDialog");
+            FindViewById<Button>(Resource.Id.SubmitBtn).Click += SubmitBtn_Click;
+        }
+
+        private void AddSerialBtn_Click(object sender, EventArgs e)
+        {
+            if (SerialNoEdit.Text == "")
+            {
+                SerialNoEdit.SetError("Fill in the serial number", null);
+                return;
+            }
+            try
+            {
+                string result = new WebClient().DownloadString("http://orders.example/SalesOrder_WS/api/Sales/ScanItem?AgentCode=" + Uri.EscapeDataString(prefs.GetString("AgentIDLogin", "")) + "&SerialNo=" + Uri.EscapeDataString(SerialNoEdit.Text));
+                items.Add(JsonConvert.DeserializeObject<CustomerItemsModel>(result));
+                adapter.NotifyDataSetChanged();
+                SerialNoEdit.Text = "";
+            }
+            catch (WebException)
+            {
+                Toast.MakeText(this, "Serial " + SerialNoEdit.Text + " is not in your stock", ToastLength.Short).Show();
+            }
+        }
+
+        private void DeleteItemBtn_Click(object sender, EventArgs e)
+        {
+            items.RemoveAll(item => item.IsSelected);
+            adapter.NotifyDataSetChanged();
+        }
+
+        private void SubmitBtn_Click(object sender, EventArgs e)
+        {
+            foreach (CustomerItemsModel item in items)
+            {
+                item.AgentCustomerName = prefs.GetString("AgentCustomerName", "");
+                item.TransferType = prefs.GetString("TransferType", "");
+                item.TransferNo = prefs.GetString("TransferNo", "");
+            }
+            try
+            {
+                var webclient = new WebClient();
+                webclient.Headers[HttpRequestHeader.ContentType] = "application/json";
+                string result = webclient.UploadString("http://orders.example/SalesOrder_WS/api/Sales/UploadOrderItem?AgentCode=" + Uri.EscapeDataString(prefs.GetString("AgentCustomerName", "")) + "&OrderNo=" + Uri.EscapeDataString(prefs.GetString("OrderNo", "")), "POST", JsonConvert.SerializeObject(items));
+                SOrderStatusDialog.MdlOrderItem uploaded = JsonConvert.DeserializeObject<SOrderStatusDialog.MdlOrderItem>(result);
+                if (uploaded.Error)
+                {
+                    Toast.MakeText(this, "The items do not fit this order", ToastLength.Short).Show();
+                    return;
+                }
+                ScanQtyTxtV.Text = uploaded.lst.Sum(line => line.FullfilQty) + "/" + uploaded.lst.Sum(line => line.OrderQty);
+                items.Clear();
+                adapter.NotifyDataSetChanged();
+                Toast.MakeText(this, "Items transferred", ToastLength.Short).Show();
+            }
+            catch (WebException)
+            {
+                Toast.MakeText(this, "Connection Timeout: Check your internet connection", ToastLength.Short).Show();
+            }
+        }
+    }
+}
