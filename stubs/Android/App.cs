@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Text.Json;
 using Android.App;
 using Android.Content;
@@ -30,7 +29,6 @@ namespace Android.App
         internal View Content;
         internal bool Resumed;
         internal readonly List<Fragment> Fragments = new();
-        FragmentManager fragmentManager;
 
         public Intent Intent { get; set; }
 
@@ -38,9 +36,9 @@ namespace Android.App
 
         public LayoutInflater LayoutInflater => new LayoutInflater(this);
 
-        public FragmentManager FragmentManager => fragmentManager ??= new FragmentManager(this);
+        public FragmentManager FragmentManager => new FragmentManager(this);
 
-        protected virtual void OnCreate(Bundle savedInstanceState)
+        protected internal virtual void OnCreate(Bundle savedInstanceState)
         {
         }
 
@@ -48,16 +46,11 @@ namespace Android.App
         {
         }
 
-        internal void Create()
-        {
-            OnCreate(null);
-        }
-
         internal void Resume()
         {
             Resumed = true;
             OnResume();
-            foreach (var fragment in Fragments.ToList())
+            foreach (var fragment in Fragments)
             {
                 fragment.OnResume();
             }
@@ -153,7 +146,7 @@ namespace Android.App
     public class FragmentTransaction : Java.Lang.Object
     {
         readonly Activity owner;
-        readonly List<Action> operations = new();
+        Action operations;
 
         internal FragmentTransaction(Activity owner)
         {
@@ -162,13 +155,13 @@ namespace Android.App
 
         public FragmentTransaction Replace(int containerViewId, Fragment fragment)
         {
-            operations.Add(() => owner.Replace(containerViewId, fragment));
+            operations += () => owner.Replace(containerViewId, fragment);
             return this;
         }
 
         public int Commit()
         {
-            operations.ForEach(o => o());
+            operations?.Invoke();
             return 0;
         }
     }
@@ -236,7 +229,8 @@ namespace Android.App
         {
             Activity = manager.Owner;
             OnCreate(null);
-            View = OnCreateDialog(null).Content = OnCreateView(Activity.LayoutInflater, null, null);
+            OnCreateDialog(null);
+            View = OnCreateView(Activity.LayoutInflater, null, null);
             AndroidHost.Open(this);
             OnResume();
         }

@@ -23,6 +23,7 @@ namespace Android.App
         static readonly List<object> dialogs = new();
         static readonly List<(long Due, long Seq, Action Run)> queue = new();
         static readonly Stopwatch clock = Stopwatch.StartNew();
+        static readonly Dictionary<int, string> idNames = new();
         static long seq;
         static LooperContext context;
         static Assembly app;
@@ -36,19 +37,17 @@ namespace Android.App
 
         public static List<string> Toasts { get; } = new();
 
-        public static Dictionary<int, string> IdNames { get; } = new();
-
         public static ISharedPreferences Preferences { get; private set; }
 
         public static bool NetworkOn { get; set; }
 
-        public static void Start(string dataFolder = null)
+        public static void Start(string dataFolder)
         {
             Reset(dataFolder);
             Launch(new Intent(null, app.GetTypes().Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)));
         }
 
-        public static void Start(Type activity, Intent intent = null, string dataFolder = null)
+        public static void Start(Type activity, Intent intent, string dataFolder)
         {
             Reset(dataFolder);
             Launch(intent ?? new Intent(null, activity));
@@ -66,13 +65,12 @@ namespace Android.App
             NetworkOn = true;
             app = AppDomain.CurrentDomain.GetAssemblies().Single(a => a.GetCustomAttribute<ResourceDesignerAttribute>()?.IsApplication == true);
             resource = app.GetType(app.GetCustomAttribute<ResourceDesignerAttribute>().FullName);
-            IdNames.Clear();
+            idNames.Clear();
             foreach (var field in resource.GetNestedType("Id").GetFields())
             {
-                IdNames[(int)field.GetValue(null)] = field.Name;
+                idNames[(int)field.GetValue(null)] = field.Name;
             }
-            dataFolder ??= Environment.GetEnvironmentVariable("DEVICE_DATA")
-                ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".renroria-device");
+            dataFolder ??= Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".renroria-device");
             Preferences = new SharedPreferences(Path.Combine(dataFolder, "preferences.json"));
             context = new LooperContext();
             SynchronizationContext.SetSynchronizationContext(context);
@@ -80,35 +78,20 @@ namespace Android.App
 
         internal static void Launch(Intent intent)
         {
-            var below = Top;
-            if (below != null)
-            {
-                below.Resumed = false;
-                if (below.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true)
-                {
-                    stack.Remove(below);
-                }
-            }
+            Top?.Resumed = false;
             var activity = (Activity)Activator.CreateInstance(intent.Component);
             activity.Intent = intent;
-            activity.Title = intent.Component.GetCustomAttribute<ActivityAttribute>()?.Label ?? intent.Component.Name;
+            activity.Title = intent.Component.GetCustomAttribute<ActivityAttribute>().Label;
             stack.Add(activity);
-            activity.Create();
-            if (activity == Top)
-            {
-                activity.Resume();
-            }
+            activity.OnCreate(null);
+            activity.Resume();
         }
 
         internal static void Finish(Activity activity)
         {
-            var wasTop = activity == Top;
             stack.Remove(activity);
             activity.Resumed = false;
-            if (wasTop && Top != null)
-            {
-                Top.Resume();
-            }
+            Top?.Resume();
         }
 
         internal static void FinishAffinity(Activity activity)
@@ -185,11 +168,6 @@ namespace Android.App
                     AndroidHost.Post(() => d(state), 0);
                 }
             }
-
-            public override SynchronizationContext CreateCopy()
-            {
-                return this;
-            }
         }
 
         internal static XElement Layout(int id)
@@ -216,7 +194,7 @@ namespace Android.App
         // The value of Resource.Id.<name>; a stand-in's own view names are added on first use.
         internal static int Id(string name, bool standIn = false)
         {
-            var found = IdNames.FirstOrDefault(p => p.Value == name);
+            var found = idNames.FirstOrDefault(p => p.Value == name);
             if (found.Value != null)
             {
                 return found.Key;
@@ -225,8 +203,8 @@ namespace Android.App
             {
                 throw new KeyNotFoundException("the app has no Resource.Id." + name);
             }
-            var id = 0x01020100 + IdNames.Count;
-            IdNames[id] = name;
+            var id = 0x01020100 + idNames.Count;
+            idNames[id] = name;
             return id;
         }
 
@@ -307,7 +285,7 @@ namespace Android.App
             {
                 return;
             }
-            if (IdNames.TryGetValue(view.Id, out var name))
+            if (idNames.TryGetValue(view.Id, out var name))
             {
                 text.Append(' ', depth * 2).Append(name).Append(' ').Append(view.GetType().Name).Append(view.Describe()).Append('\n');
                 depth++;

@@ -7,7 +7,7 @@ using Java.Interop;
 
 namespace Java.Lang
 {
-    public class Object : IJavaObject, IDisposable
+    public class Object : IJavaObject
     {
         public Object()
         {
@@ -36,11 +36,6 @@ namespace Java.Lang
             JNIEnv.Bind(value, this);
         }
 
-        public void Dispose()
-        {
-            Dispose(true);
-        }
-
         protected virtual void Dispose(bool disposing)
         {
         }
@@ -62,23 +57,18 @@ namespace Java.Lang
 
         public static explicit operator int(Object value)
         {
-            return (int)((Boxed)value).Value;
+            return ((Boxed)value).Value;
         }
     }
 
-    // A managed value held as a Java object (java.lang.Integer and the like).
+    // An int held as a Java object (java.lang.Integer).
     sealed class Boxed : Object
     {
-        public readonly object Value;
+        public readonly int Value;
 
-        public Boxed(object value)
+        public Boxed(int value)
         {
             Value = value;
-        }
-
-        public override string ToString()
-        {
-            return Value?.ToString();
         }
     }
 }

@@ -41,14 +41,12 @@ namespace Android.Runtime
 
     public interface IJavaObject
     {
-        IntPtr Handle { get; }
     }
 
     public enum JniHandleOwnership
     {
         DoNotTransfer,
-        TransferLocalRef,
-        TransferGlobalRef
+        TransferLocalRef
     }
 
     public static class Extensions
@@ -90,16 +88,11 @@ namespace Android.Runtime
         }
     }
 
+    // The JNI layer finds peers by [Register] name, so the binding's package lookups are not kept.
     public static class TypeManager
     {
-        static readonly ConcurrentDictionary<string, Converter<string, Type>> packages = new();
-
         public static void RegisterPackages(string[] packages, Converter<string, Type>[] lookups)
         {
-            for (int i = 0; i < packages.Length; i++)
-            {
-                TypeManager.packages[packages[i]] = lookups[i];
-            }
         }
 
         public static string LookupTypeMapping(string[] mappings, string javaType)
@@ -161,12 +154,7 @@ namespace Android.Runtime
 
         public static string GetString(IntPtr handle, JniHandleOwnership transfer)
         {
-            var value = (string)Get(handle);
-            if (transfer != JniHandleOwnership.DoNotTransfer)
-            {
-                DeleteLocalRef(handle);
-            }
-            return value;
+            return (string)Get(handle);
         }
 
         public static IntPtr NewGlobalRef(IntPtr handle)
@@ -210,20 +198,11 @@ namespace Android.Runtime
             Call(Get(handle), m.Name, Decode(m.Signature, (long*)args));
         }
 
-        // The Java class names an object answers to: [Register] names on its type, base types and interfaces.
+        // The Java class names an object answers to: [Register] names on its type (or nearest base) and interfaces.
         static IEnumerable<string> ClassNames(object value)
         {
-            if (value is string)
-            {
-                return new[] { "java/lang/String" };
-            }
             var type = value.GetType();
-            var types = new List<Type>();
-            for (var t = type; t != null; t = t.BaseType)
-            {
-                types.Add(t);
-            }
-            return types.Concat(type.GetInterfaces())
+            return type.GetInterfaces().Prepend(type)
                 .Select(t => t.GetCustomAttribute<RegisterAttribute>()?.Name).Where(n => n != null).Append("java/lang/Object");
         }
 
@@ -234,7 +213,7 @@ namespace Android.Runtime
             {
                 var code = signature[i];
                 var value = raw[args.Count];
-                args.Add(code == 'I' ? (int)value : code == 'Z' ? value != 0 : Get((IntPtr)value));
+                args.Add(code == 'I' ? (int)value : Get((IntPtr)value));
                 if (code == 'L')
                 {
                     i = signature.IndexOf(';', i);

@@ -1,5 +1,4 @@
 // Part of the stand-in of the Android host: WebView, graphics, framework resources, Lottie, Connectivity and System.Json, as the app calls them.
-using System;
 using System.IO;
 using System.Text.Json.Nodes;
 using Android.App;
@@ -54,7 +53,6 @@ namespace Android.Webkit
 {
     public enum CacheModes
     {
-        Default,
         NoCache
     }
 
@@ -62,7 +60,6 @@ namespace Android.Webkit
     {
         public enum RenderPriority
         {
-            Normal,
             High
         }
 
@@ -70,11 +67,8 @@ namespace Android.Webkit
 
         public CacheModes CacheMode { get; set; }
 
-        internal RenderPriority Priority { get; private set; }
-
         public void SetRenderPriority(RenderPriority priority)
         {
-            Priority = priority;
         }
     }
 
@@ -92,7 +86,7 @@ namespace Android.Webkit
     // Records the URL and tells the client the page started and finished; nothing is fetched or drawn.
     public class WebView : View
     {
-        WebViewClient client = new WebViewClient();
+        WebViewClient client;
 
         public WebView(Context context) : base(context)
         {
@@ -102,13 +96,10 @@ namespace Android.Webkit
 
         public ScrollbarStyles ScrollBarStyle { get; set; }
 
-        internal LayerType Layer { get; private set; }
-
         internal string Url { get; private set; }
 
         public void SetLayerType(LayerType layerType, Android.Graphics.Paint paint)
         {
-            Layer = layerType;
         }
 
         public void SetWebViewClient(WebViewClient client)
@@ -145,13 +136,10 @@ namespace Com.Airbnb.Lottie
 
         internal string Animation { get; private set; }
 
-        internal bool Looping { get; private set; }
-
         internal bool Played { get; private set; }
 
         public void Loop(bool loop)
         {
-            Looping = loop;
         }
 
         public void SetAnimation(string assetName)

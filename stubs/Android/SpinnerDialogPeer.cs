@@ -53,7 +53,7 @@ namespace Android.Runtime
             var close = new Button(activity) { Id = AndroidHost.Id("close", true), Text = closeTitle ?? "Close" };
             var adapter = new Rows(activity, items);
             list.Adapter = adapter;
-            search.TextChanged += (sender, e) => adapter.Filter(search.Text);
+            search.TextChanged += () => adapter.Filter(search.Text);
             list.ItemClick += position =>
             {
                 var index = adapter.Shown[position];

@@ -9,13 +9,6 @@ namespace Android.Support.V4.App
     public class Fragment : Android.App.Fragment
     {
     }
-
-    public class FragmentManager : Android.App.FragmentManager
-    {
-        internal FragmentManager(Activity owner) : base(owner)
-        {
-        }
-    }
 }
 
 namespace Android.Support.V4.Widget
@@ -53,11 +46,9 @@ namespace Android.Support.V7.App
 
     public class AppCompatActivity : Activity
     {
-        V4.App.FragmentManager supportFragmentManager;
-
         public ActionBar SupportActionBar { get; private set; }
 
-        public V4.App.FragmentManager SupportFragmentManager => supportFragmentManager ??= new V4.App.FragmentManager(this);
+        public FragmentManager SupportFragmentManager => FragmentManager;
 
         public void SetSupportActionBar(Toolbar toolbar)
         {
@@ -92,8 +83,6 @@ namespace Android.Support.V7.App
 
 namespace Android.Support.V7.Widget
 {
-    using System.Collections.Generic;
-
     public class Toolbar : ViewGroup
     {
         public Toolbar(Context context) : base(context)
@@ -103,10 +92,9 @@ namespace Android.Support.V7.Widget
         public event EventHandler<NavigationClickEventArgs> NavigationClick;
 
         // A click on the toolbar is a click on its navigation (up) button.
-        public override bool PerformClick()
+        internal override void PerformClick()
         {
             NavigationClick?.Invoke(this, new NavigationClickEventArgs());
-            return NavigationClick != null;
         }
 
         public sealed class NavigationClickEventArgs : EventArgs
@@ -116,38 +104,18 @@ namespace Android.Support.V7.Widget
 
     public class RecyclerView : ViewGroup
     {
-        Adapter adapter;
-
         public RecyclerView(Context context) : base(context)
         {
         }
 
         public bool HasFixedSize { get; set; }
 
-        internal LayoutManager Layout { get; private set; }
-
         public void SetLayoutManager(LayoutManager layout)
         {
-            Layout = layout;
         }
 
+        // Builds the rows once: the app sets a new adapter rather than notify a change.
         public void SetAdapter(Adapter adapter)
-        {
-            if (this.adapter != null)
-            {
-                this.adapter.Changed -= Rebuild;
-            }
-            this.adapter = adapter;
-            adapter.Changed += Rebuild;
-            Rebuild();
-        }
-
-        public int GetChildPosition(View child)
-        {
-            return Children.IndexOf(child);
-        }
-
-        void Rebuild()
         {
             Clear();
             for (int i = 0; i < adapter.ItemCount; i++)
@@ -159,6 +127,11 @@ namespace Android.Support.V7.Widget
             }
         }
 
+        public int GetChildPosition(View child)
+        {
+            return Children.IndexOf(child);
+        }
+
         internal override string Describe()
         {
             return " rows=" + Children.Count;
@@ -166,18 +139,11 @@ namespace Android.Support.V7.Widget
 
         public abstract class Adapter : Java.Lang.Object
         {
-            internal event Action Changed;
-
             public abstract int ItemCount { get; }
 
             public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
 
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
-
-            public void NotifyDataSetChanged()
-            {
-                Changed?.Invoke();
-            }
         }
 
         public abstract class ViewHolder : Java.Lang.Object

@@ -19,14 +19,12 @@ namespace Android.Views
 
     public enum LayerType
     {
-        None,
         Software,
         Hardware
     }
 
     public enum ScrollbarStyles
     {
-        InsideOverlay,
         OutsideOverlay
     }
 
@@ -42,11 +40,8 @@ namespace Android.Views
 
     public sealed class Window : Java.Lang.Object
     {
-        internal readonly HashSet<WindowFeatures> Features = new();
-
-        public bool RequestFeature(WindowFeatures featureId)
+        public void RequestFeature(WindowFeatures featureId)
         {
-            return Features.Add(featureId);
         }
     }
 
@@ -93,12 +88,11 @@ namespace Android.Views
             clickListener = l;
         }
 
-        public virtual bool PerformClick()
+        internal virtual void PerformClick()
         {
             Click?.Invoke(this, EventArgs.Empty);
             clickListener?.OnClick(this);
             (Parent as Android.Widget.ListView)?.RowClicked(this);
-            return HasOnClickListeners;
         }
 
         public void SetBackgroundColor(Color color)
@@ -173,20 +167,10 @@ namespace Android.Views
             return new LayoutInflater(context);
         }
 
-        public View Inflate(int resource, ViewGroup root)
+        // The app never attaches here: it passes a null root or attachToRoot false.
+        public View Inflate(int resource, ViewGroup root, bool attachToRoot = false)
         {
-            return Inflate(resource, root, root != null);
-        }
-
-        public View Inflate(int resource, ViewGroup root, bool attachToRoot)
-        {
-            var view = Build(AndroidHost.Layout(resource));
-            if (!attachToRoot)
-            {
-                return view;
-            }
-            root.AddChild(view);
-            return root;
+            return Build(AndroidHost.Layout(resource));
         }
 
         View Build(XElement element)
@@ -219,14 +203,9 @@ namespace Android.Views
 
 namespace Android.Text
 {
-    public sealed class TextChangedEventArgs : EventArgs
+    // Held only because the app writes `using Android.Text;` without calling into it.
+    static class Placeholder
     {
-        internal TextChangedEventArgs(string text)
-        {
-            Text = text;
-        }
-
-        public IEnumerable<char> Text { get; }
     }
 }
 
@@ -236,8 +215,7 @@ namespace Android.Widget
 
     public enum ToastLength
     {
-        Short,
-        Long
+        Short
     }
 
     public sealed class Toast : Java.Lang.Object
@@ -268,7 +246,7 @@ namespace Android.Widget
         {
         }
 
-        public event EventHandler<Android.Text.TextChangedEventArgs> TextChanged;
+        internal event Action TextChanged;
 
         public string Text
         {
@@ -280,7 +258,7 @@ namespace Android.Widget
                 if (changed)
                 {
                     Error = null;
-                    TextChanged?.Invoke(this, new Android.Text.TextChangedEventArgs(text));
+                    TextChanged?.Invoke();
                 }
             }
         }
@@ -394,7 +372,10 @@ namespace Android.Widget
 
         public virtual bool HasStableIds => false;
 
-        public abstract Java.Lang.Object GetItem(int position);
+        public virtual Java.Lang.Object GetItem(int position)
+        {
+            return null;
+        }
 
         public abstract long GetItemId(int position);
 
@@ -409,11 +390,6 @@ namespace Android.Widget
     public abstract class BaseAdapter<T> : BaseAdapter
     {
         public abstract T this[int position] { get; }
-
-        public override Java.Lang.Object GetItem(int position)
-        {
-            return new Java.Lang.Boxed(this[position]);
-        }
     }
 
     // The rows of a list or spinner, built through the adapter's GetView and rebuilt when its data changes.
@@ -430,10 +406,6 @@ namespace Android.Widget
             get => adapter;
             set
             {
-                if (adapter != null)
-                {
-                    adapter.Changed -= Rebuild;
-                }
                 adapter = value;
                 adapter.Changed += Rebuild;
                 Rebuild();
