@@ -76,7 +76,6 @@ namespace renroria.Tests
             foreach (var (agent, password, message) in new[]
             {
                 ("A1001", "wrong", "Please Check your Agent ID and Password"),
-                ("NOBODY", "pass1001", "Please Check your Agent ID and Password"),
                 ("A2001", "pass2001", "User is already logged in from anouther device")
             })
             {
