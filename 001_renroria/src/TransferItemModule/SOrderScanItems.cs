@@ -83,17 +83,20 @@ namespace renroria.TransferItemModule
 
         private void SubmitBtn_Click(object sender, EventArgs e)
         {
+            string agentCustomerName = prefs.GetString("AgentCustomerName", "");
+            string transferType = prefs.GetString("TransferType", "");
+            string transferNo = prefs.GetString("TransferNo", "");
             foreach (CustomerItemsModel item in items)
             {
-                item.AgentCustomerName = prefs.GetString("AgentCustomerName", "");
-                item.TransferType = prefs.GetString("TransferType", "");
-                item.TransferNo = prefs.GetString("TransferNo", "");
+                item.AgentCustomerName = agentCustomerName;
+                item.TransferType = transferType;
+                item.TransferNo = transferNo;
             }
             try
             {
                 var webclient = new WebClient();
                 webclient.Headers[HttpRequestHeader.ContentType] = "application/json";
-                string result = webclient.UploadString("http://orders.example/SalesOrder_WS/api/Sales/UploadOrderItem?AgentCode=" + Uri.EscapeDataString(prefs.GetString("AgentCustomerName", "")) + "&OrderNo=" + Uri.EscapeDataString(prefs.GetString("OrderNo", "")), "POST", JsonConvert.SerializeObject(items));
+                string result = webclient.UploadString("http://orders.example/SalesOrder_WS/api/Sales/UploadOrderItem?AgentCode=" + Uri.EscapeDataString(agentCustomerName) + "&OrderNo=" + Uri.EscapeDataString(prefs.GetString("OrderNo", "")), "POST", JsonConvert.SerializeObject(items));
                 SOrderStatusDialog.MdlOrderItem uploaded = JsonConvert.DeserializeObject<SOrderStatusDialog.MdlOrderItem>(result);
                 if (uploaded.Error)
                 {
