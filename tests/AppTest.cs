@@ -21,6 +21,7 @@ namespace renroria.Tests
     public abstract class AppTest : IDisposable
     {
         protected WebApplication portal;
+        TcpListener answering;
         protected readonly string DataFolder = Directory.CreateTempSubdirectory("renroria").FullName;
 
         protected AppTest()
@@ -40,6 +41,38 @@ namespace renroria.Tests
             listener.Stop();
             portal = Task.Run(() => PortalServer.Start(port, dataFile)).Result;
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+        }
+
+        // In the portal's place: answers each call after delay ms with this body, or with 503 for null.
+        protected void Answer(string body, int delay = 0)
+        {
+            answering = new TcpListener(IPAddress.Loopback, 0);
+            answering.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)answering.LocalEndpoint).Port);
+            var listener = answering;
+            Task.Run(async () =>
+            {
+                while (true)
+                {
+                    var client = await listener.AcceptTcpClientAsync();
+                    _ = Task.Run(async () =>
+                    {
+                        using (client)
+                        {
+                            var stream = client.GetStream();
+                            var head = new List<byte>();
+                            var buffer = new byte[4096];
+                            for (int n; !System.Text.Encoding.ASCII.GetString(head.ToArray()).Contains("\r\n\r\n") && (n = stream.Read(buffer)) > 0;)
+                            {
+                                head.AddRange(buffer.Take(n));
+                            }
+                            await Task.Delay(delay);
+                            stream.Write(System.Text.Encoding.UTF8.GetBytes((body == null ? "HTTP/1.1 503 Service Unavailable" : "HTTP/1.1 200 OK") + "\r\nContent-Length: "
+                                + System.Text.Encoding.UTF8.GetByteCount(body ?? "") + "\r\nConnection: close\r\n\r\n" + body));
+                        }
+                    });
+                }
+            });
         }
 
         // Starts an activity of the app with these preferences already stored on the device.
@@ -115,6 +148,7 @@ namespace renroria.Tests
 
         public void Dispose()
         {
+            answering?.Stop();
             StopPortal();
             Directory.Delete(DataFolder, true);
         }

@@ -89,7 +89,7 @@ namespace renroria.Tests
         }
 
         [Fact]
-        public void LoginTellsAnOldAppToUpdateAndAnUnreachableServerToCheckTheConnection()
+        public void LoginCopesWithAnOldAppAnUnreachableServerAndAnAnswerThatIsNoAgent()
         {
             string data = Path.Combine(DataFolder, "portal.json");
             File.WriteAllText(data, File.ReadAllText("portal.json").Replace("\"LowestVersion\": \"1.0\"", "\"LowestVersion\": \"2.0\""));
@@ -106,12 +106,29 @@ namespace renroria.Tests
             RunUntil(() => AndroidHost.OpenDialog == null);
             Assert.Equal(new[] { "Connection Timeout: Check your internet connection" }, AndroidHost.Toasts);
             Assert.IsType<LoginMainCALRONO>(AndroidHost.Top);
+
+            foreach (var answer in new[] { "<html>Server Error</html>", "[]" })
+            {
+                Answer(answer);
+                AndroidHost.Click("LoginBtn");
+                RunUntil(() => AndroidHost.OpenDialog == null);
+                Assert.IsType<LoginMainCALRONO>(AndroidHost.Top);
+            }
         }
 
         [Fact]
-        public void GetAgentDataReturnsThePortalsAgent()
+        public void PasswordsWithQuerySignsReachThePortalAtLoginAndInGetAgentData()
         {
-            Assert.Contains("\"AgentCode\":\"A1001\"", LoginMainCALRONO.GetAgentData("A1001", "pass1001").ToString());
+            string data = Path.Combine(DataFolder, "portal.json");
+            File.WriteAllText(data, File.ReadAllText("portal.json").Replace("\"pass1001\"", "\"p&ss+1001#\""));
+            StartPortal(data);
+            Assert.Contains("\"AgentCode\":\"A1001\"", LoginMainCALRONO.GetAgentData("A1001", "p&ss+1001#").ToString());
+
+            Start(typeof(LoginMainCALRONO));
+            AndroidHost.Type("usenameTxt_login", "A1001");
+            AndroidHost.Type("PasswordTxt_login", "p&ss+1001#");
+            AndroidHost.Click("LoginBtn");
+            RunUntil(() => AndroidHost.Top is MainActivity);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Android.App;
 using renroria.TransferItemModule;
 using Xunit;
@@ -20,8 +21,10 @@ namespace renroria.Tests
         {
             foreach (var serial in serials)
             {
+                int rows = Texts("CuSerialId").Count, toasts = AndroidHost.Toasts.Count;
                 AndroidHost.Type("SerialNoEdit", serial);
                 AndroidHost.Click("AddSerialBtn");
+                RunUntil(() => Texts("CuSerialId").Count > rows || AndroidHost.Toasts.Count > toasts);
             }
         }
 
@@ -29,6 +32,7 @@ namespace renroria.Tests
         public void OrderListShowsTheRecipientsOrdersAndOpensTheScanOfOne()
         {
             Start(typeof(SalesOrderMain), Transfer);
+            RunUntil(() => Texts("SOrderNumberTxtV").Count > 0);
             Assert.Equal(new[] { "SO1001", "SO1002" }, Texts("SOrderNumberTxtV"));
             Assert.Equal(new[] { "2024-05-02", "2024-05-09" }, Texts("SOrderDateTxtV"));
             Assert.Equal(new[] { "5/1", "1/1" }, Texts("SOrderQuntyTxtV"));
@@ -44,6 +48,7 @@ namespace renroria.Tests
         public void ScannedItemsCanBeDeletedAndSubmittedAndTheListShowsTheRaisedQuantity()
         {
             Start(typeof(SalesOrderMain), Transfer);
+            RunUntil(() => Texts("SOrderNumberTxtV").Count > 0);
             AndroidHost.Click("SalesScanBtn", 0);
             AddSerials("SN-X10-0001", "SN-PB-0001", "SN-X10-0002");
             Assert.Equal(new[] { "SN-X10-0001", "SN-PB-0001", "SN-X10-0002" }, Texts("CuSerialId"));
@@ -54,12 +59,13 @@ namespace renroria.Tests
             Assert.Equal(new[] { "SN-X10-0001", "SN-X10-0002" }, Texts("CuSerialId"));
 
             AndroidHost.Click("SubmitBtn");
-            Assert.Contains("Items transferred", AndroidHost.Toasts);
+            RunUntil(() => AndroidHost.Toasts.Contains("Items transferred"));
             Assert.Empty(Texts("CuSerialId"));
             Assert.Equal("3/5", Text("ScanQtyTxtV"));
 
             AndroidHost.Click("toolbar");
             Assert.IsType<SalesOrderMain>(AndroidHost.Top);
+            RunUntil(() => Text("SOrderQuntyTxtV") == "5/3");
             Assert.Equal(new[] { "5/3", "1/1" }, Texts("SOrderQuntyTxtV"));
         }
 
@@ -69,6 +75,7 @@ namespace renroria.Tests
             StartScan("SO1001", "5", "1");
             AndroidHost.Click("StatusBtn");
             Assert.NotNull(AndroidHost.OpenDialog);
+            RunUntil(() => Texts("StatusItemCode").Count > 0);
             Assert.Equal(new[] { "PH-X10", "PB-200" }, Texts("StatusItemCode"));
             Assert.Equal(new[] { "0", "1" }, Texts("StatusFulfillQy"));
             Assert.Equal(new[] { "3", "2" }, Texts("StatusQuantity"));
@@ -91,7 +98,7 @@ namespace renroria.Tests
 
             AddSerials("SN-X10-0001");
             AndroidHost.Click("SubmitBtn");
-            Assert.Contains("The items do not fit this order", AndroidHost.Toasts);
+            RunUntil(() => AndroidHost.Toasts.Contains("The items do not fit this order"));
             Assert.Equal(new[] { "SN-X10-0001" }, Texts("CuSerialId"));
             Assert.Equal("1/1", Text("ScanQtyTxtV"));
         }
@@ -100,13 +107,34 @@ namespace renroria.Tests
         public void MissingOrdersAreToldInsteadOfListed()
         {
             Start(typeof(SalesOrderMain), ("AgentCustomerName", "A1001"));
+            RunUntil(() => AndroidHost.Toasts.Count > 0);
             Assert.Equal(new[] { "No Sales Order available" }, AndroidHost.Toasts);
             Assert.Empty(Texts("SOrderNumberTxtV"));
 
             StartScan("SO9999", "0", "0");
             AndroidHost.Click("StatusBtn");
-            Assert.Contains("Something went wrong", AndroidHost.Toasts);
+            RunUntil(() => AndroidHost.Toasts.Contains("Something went wrong"));
             Assert.Empty(Texts("StatusItemCode"));
+        }
+
+        [Fact]
+        public void ASlowPortalLeavesTheOrderScreensFreeAndIsToldWhenItFails()
+        {
+            Answer(null, 3000);
+            Start(typeof(SalesOrderMain), Transfer);
+            Assert.Empty(AndroidHost.Toasts);
+            RunUntil(() => AndroidHost.Toasts.Count > 0);
+            Assert.Equal(new[] { "Connection Timeout: Check your internet connection" }, AndroidHost.Toasts);
+
+            StartScan("SO1001", "5", "1");
+            AndroidHost.Type("SerialNoEdit", "SN-X10-0001");
+            AndroidHost.Click("AddSerialBtn");
+            AndroidHost.Click("SubmitBtn");
+            AndroidHost.Click("StatusBtn");
+            Assert.Empty(AndroidHost.Toasts);
+            RunUntil(() => AndroidHost.Toasts.Count == 4);
+            Assert.Equal(new[] { "Connection Timeout V04", "Connection Timeout: Check your internet connection", "Serial SN-X10-0001 is not in your stock", "Something went wrong" },
+                AndroidHost.Toasts.OrderBy(t => t, System.StringComparer.Ordinal));
         }
     }
 }

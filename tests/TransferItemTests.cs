@@ -13,6 +13,7 @@ namespace renroria.Tests
         {
             Start(typeof(AgentCustomerCheckActivity), ("AgentIDLogin", "A1001"));
             AndroidHost.Click("SelectAgentBtn");
+            RunUntil(() => AndroidHost.OpenDialog != null);
             Assert.Equal(new[] { "A1002 - Nur Aisyah", "A1003 - Lim Wei Jie", "L0001 - Siti Hajar" }, Texts("text1"));
             AndroidHost.Click("text1", 1);
 
@@ -20,6 +21,7 @@ namespace renroria.Tests
             Assert.IsType<SalesOrderMain>(AndroidHost.Top);
             Assert.Equal("A1003", Pref("AgentCustomerName"));
             Assert.Equal("A", Pref("TransferType"));
+            RunUntil(() => Texts("SOrderNumberTxtV").Count > 0);
             Assert.Equal(new[] { "SO1003" }, Texts("SOrderNumberTxtV"));
         }
 
@@ -35,10 +37,11 @@ namespace renroria.Tests
             AndroidHost.Select("spinner_Gender", 1);
             AndroidHost.Click("CustomerSaveBtn");
 
-            Assert.IsType<SalesOrderMain>(AndroidHost.Top);
+            RunUntil(() => AndroidHost.Top is SalesOrderMain);
             Assert.Equal("Tan Mei Ling", Pref("AgentCustomerName"));
             Assert.Equal("C", Pref("TransferType"));
             Assert.Equal("TC00001", Pref("TransferNo"));
+            RunUntil(() => Texts("SOrderNumberTxtV").Count > 0);
             Assert.Equal(new[] { "SO1004" }, Texts("SOrderNumberTxtV"));
         }
 
@@ -53,6 +56,22 @@ namespace renroria.Tests
             Assert.Equal("Fill in the contact number", Error("CustomerContNumberEdit"));
             Assert.IsType<AgentCustomerCheckActivity>(AndroidHost.Top);
             Assert.Null(Pref("AgentCustomerName"));
+        }
+
+        [Fact]
+        public void ASlowPortalLeavesTheTransferScreenFreeAndIsToldWhenItFails()
+        {
+            Answer(null, 3000);
+            Start(typeof(AgentCustomerCheckActivity), ("AgentIDLogin", "A1001"));
+            AndroidHost.Click("SelectAgentBtn");
+            AndroidHost.Type("CustomerNAmeEdit", "Tan Mei Ling");
+            AndroidHost.Type("CustomerContNumberEdit", "91234567");
+            AndroidHost.Click("CustomerSaveBtn");
+            Assert.Empty(AndroidHost.Toasts);
+            RunUntil(() => AndroidHost.Toasts.Count == 2);
+            Assert.All(AndroidHost.Toasts, t => Assert.Equal("Connection Timeout: Check your internet connection", t));
+            Assert.Null(AndroidHost.OpenDialog);
+            Assert.IsType<AgentCustomerCheckActivity>(AndroidHost.Top);
         }
 
         [Fact]

@@ -46,6 +46,19 @@ namespace Android.App
         {
         }
 
+        protected virtual void OnPause()
+        {
+        }
+
+        internal void Pause()
+        {
+            if (Resumed)
+            {
+                Resumed = false;
+                OnPause();
+            }
+        }
+
         internal void Resume()
         {
             Resumed = true;
@@ -438,14 +451,19 @@ namespace Android.OS
 
         public bool Post(Action action)
         {
-            AndroidHost.Post(action, 0);
+            AndroidHost.Post(action, 0, this);
             return true;
         }
 
         public bool PostDelayed(Action action, long delayMillis)
         {
-            AndroidHost.Post(action, delayMillis);
+            AndroidHost.Post(action, delayMillis, this);
             return true;
+        }
+
+        public void RemoveCallbacksAndMessages(Java.Lang.Object token)
+        {
+            AndroidHost.RemovePosts(this);
         }
     }
 

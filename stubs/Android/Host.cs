@@ -21,7 +21,7 @@ namespace Android.App
     {
         static readonly List<Activity> stack = new();
         static readonly List<object> dialogs = new();
-        static readonly List<(long Due, long Seq, Action Run)> queue = new();
+        static readonly List<(long Due, long Seq, Action Run, object Owner)> queue = new();
         static readonly Stopwatch clock = Stopwatch.StartNew();
         static readonly Dictionary<int, string> idNames = new();
         static long seq;
@@ -78,7 +78,7 @@ namespace Android.App
 
         internal static void Launch(Intent intent)
         {
-            Top?.Resumed = false;
+            Top?.Pause();
             var activity = (Activity)Activator.CreateInstance(intent.Component);
             activity.Intent = intent;
             activity.Title = intent.Component.GetCustomAttribute<ActivityAttribute>().Label;
@@ -90,14 +90,14 @@ namespace Android.App
         internal static void Finish(Activity activity)
         {
             stack.Remove(activity);
-            activity.Resumed = false;
+            activity.Pause();
             Top?.Resume();
         }
 
         internal static void FinishAffinity(Activity activity)
         {
             stack.RemoveRange(0, stack.IndexOf(activity) + 1);
-            activity.Resumed = false;
+            activity.Pause();
         }
 
         internal static void Open(object dialog)
@@ -123,12 +123,20 @@ namespace Android.App
             }
         }
 
-        internal static void Post(Action action, long delayMillis)
+        internal static void Post(Action action, long delayMillis, object owner = null)
         {
             lock (queue)
             {
-                queue.Add((clock.ElapsedMilliseconds + delayMillis, seq++, action));
+                queue.Add((clock.ElapsedMilliseconds + delayMillis, seq++, action, owner));
                 Monitor.PulseAll(queue);
+            }
+        }
+
+        internal static void RemovePosts(object owner)
+        {
+            lock (queue)
+            {
+                queue.RemoveAll(i => i.Owner == owner);
             }
         }
 
@@ -138,7 +146,7 @@ namespace Android.App
             var end = clock.ElapsedMilliseconds + ms;
             while (true)
             {
-                (long Due, long Seq, Action Run) next;
+                (long Due, long Seq, Action Run, object Owner) next;
                 lock (queue)
                 {
                     var now = clock.ElapsedMilliseconds;

@@ -63,6 +63,7 @@ namespace renroria.HelperTransferItem
                 return null;
             }
 
+            bool bound = view.Tag is AdapterWrapper;
             var wrapper = view.Tag as AdapterWrapper ?? new AdapterWrapper
             {
                 SerialTxt = view.FindViewById<TextView>(Resource.Id.CuSerialId),
@@ -80,23 +81,26 @@ namespace renroria.HelperTransferItem
 
             for (int i=0; i<IEList.Count(); i++)
             {
-                mItem.ID = i;
+                IEList.ElementAt(i).ID = i;
             }
 
 
-            wrapper.DelCheck.CheckedChange += (sender, ev) =>
+            if (!bound)
             {
-                var s = (int)wrapper.DelCheck.Tag;
-
-                if (ev.IsChecked)
-                {                    
-                    IEList.ElementAt(s).IsSelected = true;
-                }
-                else
+                wrapper.DelCheck.CheckedChange += (sender, ev) =>
                 {
-                    IEList.ElementAt(s).IsSelected = false;
-                }
-            };
+                    var s = (int)wrapper.DelCheck.Tag;
+
+                    if (ev.IsChecked)
+                    {                    
+                        IEList.ElementAt(s).IsSelected = true;
+                    }
+                    else
+                    {
+                        IEList.ElementAt(s).IsSelected = false;
+                    }
+                };
+            }
 
             view.SetBackgroundColor(position % 2 == 0 ? Color.White : Color.LightGray);
             return view;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -60,19 +61,22 @@ namespace renroria.HelperTransferItem
             TotalQFTxtV = view.FindViewById<TextView>(Resource.Id.TotalQFTxtV);
             ListViewICheck = view.FindViewById<ListView>(Resource.Id.BarcodeLisView);
 
-            mdlOrderItem = DownloadSOList(OrderNo);
+            new Handler(Looper.MainLooper).Post(async () =>
+            {
+                mdlOrderItem = await DownloadSOList(OrderNo);
 
 
-            if (mdlOrderItem != null && mdlOrderItem.Error == false && OrderNo != "")
-            {
-                sOrderStatusAdapter = new SOrderStatusAdapter(Activity, mdlOrderItem.lst);
-                ListViewICheck.Adapter = sOrderStatusAdapter;
-                sOrderStatusAdapter.NotifyDataSetChanged();
-            }
-            else
-            {
-                Toast.MakeText(Activity, "Something went wrong", ToastLength.Short).Show();
-            }
+                if (mdlOrderItem != null && mdlOrderItem.Error == false && OrderNo != "")
+                {
+                    sOrderStatusAdapter = new SOrderStatusAdapter(Activity, mdlOrderItem.lst);
+                    ListViewICheck.Adapter = sOrderStatusAdapter;
+                    sOrderStatusAdapter.NotifyDataSetChanged();
+                }
+                else
+                {
+                    Toast.MakeText(Activity, "Something went wrong", ToastLength.Short).Show();
+                }
+            });
 
             return view;
         }
@@ -81,7 +85,7 @@ namespace renroria.HelperTransferItem
             Dismiss();
         }
 
-        public MdlOrderItem DownloadSOList(string OrderNo)
+        public async Task<MdlOrderItem> DownloadSOList(string OrderNo)
         {
             // This method is for Download the item on Json from Server
 
@@ -95,7 +99,8 @@ namespace renroria.HelperTransferItem
             request.Timeout = 66000;
             try
             {
-                using (WebResponse response = request.GetResponse())
+                using (new System.Threading.CancellationTokenSource(request.Timeout).Token.Register(request.Abort))
+                using (WebResponse response = await request.GetResponseAsync())
                 using (HttpWebResponse httpResponse = response as HttpWebResponse)
                 {
                     if (httpResponse == null)

@@ -248,7 +248,7 @@ namespace renroria.HelperTransferItem
 
             var item46 = new SpinnerModelPhone();
             item46.CountryTittle = "Cayman Islands   ";
-            item46.dial_CountryCode = "+ 345   ";
+            item46.dial_CountryCode = "+1 345   ";
             item46.CountryCode = "KY";
             category.Add(item46);
 
@@ -554,7 +554,7 @@ namespace renroria.HelperTransferItem
 
             var item99 = new SpinnerModelPhone();
             item99.CountryTittle = "Guyana   ";
-            item99.dial_CountryCode = "+595   ";
+            item99.dial_CountryCode = "+592   ";
             item99.CountryCode = "GY";
             category.Add(item99);
 

@@ -124,7 +124,7 @@ namespace renroria.Login
         private async Task RunHttpWebRequest(string agentID, string agentPassword, string versionName, bool rememberMe)
         {
             /*Online*/
-            Uri uri = new Uri("http://agent-portal.example/LKSWS/LoginDefault.aspx?AgentCode=" + (agentID) + "&password=" + (agentPassword) + "&APKNumber=" + Constants.onVersionString(this) + "&App_OS=Android&Note_Login=Android Login");
+            Uri uri = new Uri("http://agent-portal.example/LKSWS/LoginDefault.aspx?AgentCode=" + Uri.EscapeDataString(agentID) + "&password=" + Uri.EscapeDataString(agentPassword) + "&APKNumber=" + Constants.onVersionString(this) + "&App_OS=Android&Note_Login=Android Login");
             System.Console.WriteLine("APK Version : " + Constants.onVersionString(this));
 
 
@@ -135,6 +135,7 @@ namespace renroria.Login
 
             try
             {
+                using (new System.Threading.CancellationTokenSource(httpWebRequest.Timeout).Token.Register(httpWebRequest.Abort))
                 using (HttpWebResponse httpResponse = await httpWebRequest.GetResponseAsync() as HttpWebResponse)
                 {
                     if (httpResponse.StatusCode == HttpStatusCode.OK)
@@ -190,7 +191,7 @@ namespace renroria.Login
 
                             WebClient webclient = new WebClient();
 
-                            Uri urilogout = new Uri("http://agent-portal.example/LKSWS/AgentLogout.aspx?AgentCode=" + accLogin[0].GroupCode + "&Password=" + agentPassword + "&MacAddress=" + getMacAddress + "&LoginStatus=Y");
+                            Uri urilogout = new Uri("http://agent-portal.example/LKSWS/AgentLogout.aspx?AgentCode=" + accLogin[0].GroupCode + "&Password=" + Uri.EscapeDataString(agentPassword) + "&MacAddress=" + Uri.EscapeDataString(getMacAddress) + "&LoginStatus=Y");
                             var formData = new System.Collections.Specialized.NameValueCollection();
                             webclient.UploadValuesAsync(urilogout, "POST", formData);
 
@@ -285,11 +286,17 @@ namespace renroria.Login
                 progress.Hide();
                 Toast.MakeText(this, "Connection Timeout: Check your internet connection", ToastLength.Short).Show();
             }
+            catch (Exception e) when (e is JsonException || e is ArgumentOutOfRangeException)
+            {
+                //Response Content Cannot be parsed.
+                progress.Dismiss();
+                progress.Hide();
+            }
         }
 
         public static JsonValue GetAgentData(string AgentID, string AgentPassword)
         {
-            return FetchWeatherAsync("http://agent-portal.example/LKSWS/GetAgentDataDefault.aspx?AgentCode=" + AgentID + "&password=" + AgentPassword);
+            return FetchWeatherAsync("http://agent-portal.example/LKSWS/GetAgentDataDefault.aspx?AgentCode=" + Uri.EscapeDataString(AgentID) + "&password=" + Uri.EscapeDataString(AgentPassword));
         }
         private static JsonValue FetchWeatherAsync(string url)
         {

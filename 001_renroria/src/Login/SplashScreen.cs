@@ -12,6 +12,7 @@ namespace renroria.Login
     public class SplashScreen : AppCompatActivity
     {
         TextView versionText;
+        readonly Handler handler = new Handler(Looper.MainLooper);
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -25,7 +26,7 @@ namespace renroria.Login
             string agentID = preferences.GetString("AgentTxt", "");
             string password = preferences.GetString("PasswordTxt", "");
 
-            new Handler(Looper.MainLooper).PostDelayed(() =>
+            handler.PostDelayed(() =>
             {
                 //if no user login go to Login Screen
                 if (agentID.Equals("") && password.Equals(""))
@@ -43,6 +44,11 @@ namespace renroria.Login
             },3000);
 
             
+        }
+        protected override void OnPause()
+        {
+            base.OnPause();
+            handler.RemoveCallbacksAndMessages(null);
         }
   
     }

@@ -63,18 +63,21 @@ namespace renroria.TransferItemModule
             FindViewById<Button>(Resource.Id.CustomerSaveBtn).Click += CustomerSaveBtn_Click;
         }
 
-        private void SelectAgentBtn_Click(object sender, EventArgs e)
+        private async void SelectAgentBtn_Click(object sender, EventArgs e)
         {
             string agentID = prefs.GetString("AgentIDLogin", "");
             try
             {
-                string result = new WebClient().DownloadString("http://agent-portal.example/LKSWS/CheckAgent.aspx?AgentCode=" + Uri.EscapeDataString(agentID));
-                List<AgentDetail> agents = JsonConvert.DeserializeObject<CheckAgent>(result).lst;
+                using (var webclient = new WebClient())
+                {
+                    string result = await webclient.DownloadStringTaskAsync("http://agent-portal.example/LKSWS/CheckAgent.aspx?AgentCode=" + Uri.EscapeDataString(agentID));
+                    List<AgentDetail> agents = JsonConvert.DeserializeObject<CheckAgent>(result).lst;
 
-                var spinnerDialog = new SpinnerDialog(this, agents.Select(a => a.AgentCode + " - " + a.FullName).ToList(), "Select Agent", "Close");
-                spinnerDialog.BindOnSpinerListener((item, position) =>
-                    OpenSalesOrder(agents[position].AgentCode, "A", agents[position].AgentCode));
-                spinnerDialog.ShowSpinerDialog();
+                    var spinnerDialog = new SpinnerDialog(this, agents.Select(a => a.AgentCode + " - " + a.FullName).ToList(), "Select Agent", "Close");
+                    spinnerDialog.BindOnSpinerListener((item, position) =>
+                        OpenSalesOrder(agents[position].AgentCode, "A", agents[position].AgentCode));
+                    spinnerDialog.ShowSpinerDialog();
+                }
             }
             catch (WebException)
             {
@@ -82,7 +85,7 @@ namespace renroria.TransferItemModule
             }
         }
 
-        private void CustomerSaveBtn_Click(object sender, EventArgs e)
+        private async void CustomerSaveBtn_Click(object sender, EventArgs e)
         {
             if (CustomerNAmeEdit.Text == "")
             {
@@ -106,11 +109,13 @@ namespace renroria.TransferItemModule
             };
             try
             {
-                var webclient = new WebClient();
-                webclient.Headers[HttpRequestHeader.ContentType] = "application/json";
-                string result = webclient.UploadString("http://agent-portal.example/LKSWS/CustomerData.aspx?AgentCode=" + Uri.EscapeDataString(prefs.GetString("AgentIDLogin", "")), "POST", JsonConvert.SerializeObject(customer));
-                MdlCustomerDataReturn created = JsonConvert.DeserializeObject<MdlCustomerDataReturn>(result);
-                OpenSalesOrder(created.AgentCustomerName, created.TransferType, created.TransferNo);
+                using (var webclient = new WebClient())
+                {
+                    webclient.Headers[HttpRequestHeader.ContentType] = "application/json";
+                    string result = await webclient.UploadStringTaskAsync("http://agent-portal.example/LKSWS/CustomerData.aspx?AgentCode=" + Uri.EscapeDataString(prefs.GetString("AgentIDLogin", "")), "POST", JsonConvert.SerializeObject(customer));
+                    MdlCustomerDataReturn created = JsonConvert.DeserializeObject<MdlCustomerDataReturn>(result);
+                    OpenSalesOrder(created.AgentCustomerName, created.TransferType, created.TransferNo);
+                }
             }
             catch (WebException)
             {

@@ -55,23 +55,30 @@ namespace renroria.TransferItemModule
             FindViewById<Button>(Resource.Id.SubmitBtn).Click += SubmitBtn_Click;
         }
 
-        private void AddSerialBtn_Click(object sender, EventArgs e)
+        private async void AddSerialBtn_Click(object sender, EventArgs e)
         {
             if (SerialNoEdit.Text == "")
             {
                 SerialNoEdit.SetError("Fill in the serial number", null);
                 return;
             }
+            string serialNo = SerialNoEdit.Text;
             try
             {
-                string result = new WebClient().DownloadString("http://orders.example/SalesOrder_WS/api/Sales/ScanItem?AgentCode=" + Uri.EscapeDataString(prefs.GetString("AgentIDLogin", "")) + "&SerialNo=" + Uri.EscapeDataString(SerialNoEdit.Text));
-                items.Add(JsonConvert.DeserializeObject<CustomerItemsModel>(result));
-                adapter.NotifyDataSetChanged();
-                SerialNoEdit.Text = "";
+                using (var webclient = new WebClient())
+                {
+                    string result = await webclient.DownloadStringTaskAsync("http://orders.example/SalesOrder_WS/api/Sales/ScanItem?AgentCode=" + Uri.EscapeDataString(prefs.GetString("AgentIDLogin", "")) + "&SerialNo=" + Uri.EscapeDataString(serialNo));
+                    items.Add(JsonConvert.DeserializeObject<CustomerItemsModel>(result));
+                    adapter.NotifyDataSetChanged();
+                    if (SerialNoEdit.Text == serialNo)
+                    {
+                        SerialNoEdit.Text = "";
+                    }
+                }
             }
             catch (WebException)
             {
-                Toast.MakeText(this, "Serial " + SerialNoEdit.Text + " is not in your stock", ToastLength.Short).Show();
+                Toast.MakeText(this, "Serial " + serialNo + " is not in your stock", ToastLength.Short).Show();
             }
         }
 
@@ -81,12 +88,13 @@ namespace renroria.TransferItemModule
             adapter.NotifyDataSetChanged();
         }
 
-        private void SubmitBtn_Click(object sender, EventArgs e)
+        private async void SubmitBtn_Click(object sender, EventArgs e)
         {
             string agentCustomerName = prefs.GetString("AgentCustomerName", "");
             string transferType = prefs.GetString("TransferType", "");
             string transferNo = prefs.GetString("TransferNo", "");
-            foreach (CustomerItemsModel item in items)
+            List<CustomerItemsModel> sent = items.ToList();
+            foreach (CustomerItemsModel item in sent)
             {
                 item.AgentCustomerName = agentCustomerName;
                 item.TransferType = transferType;
@@ -94,19 +102,21 @@ namespace renroria.TransferItemModule
             }
             try
             {
-                var webclient = new WebClient();
-                webclient.Headers[HttpRequestHeader.ContentType] = "application/json";
-                string result = webclient.UploadString("http://orders.example/SalesOrder_WS/api/Sales/UploadOrderItem?AgentCode=" + Uri.EscapeDataString(agentCustomerName) + "&OrderNo=" + Uri.EscapeDataString(prefs.GetString("OrderNo", "")), "POST", JsonConvert.SerializeObject(items));
-                SOrderStatusDialog.MdlOrderItem uploaded = JsonConvert.DeserializeObject<SOrderStatusDialog.MdlOrderItem>(result);
-                if (uploaded.Error)
+                using (var webclient = new WebClient())
                 {
-                    Toast.MakeText(this, "The items do not fit this order", ToastLength.Short).Show();
-                    return;
+                    webclient.Headers[HttpRequestHeader.ContentType] = "application/json";
+                    string result = await webclient.UploadStringTaskAsync("http://orders.example/SalesOrder_WS/api/Sales/UploadOrderItem?AgentCode=" + Uri.EscapeDataString(agentCustomerName) + "&OrderNo=" + Uri.EscapeDataString(prefs.GetString("OrderNo", "")), "POST", JsonConvert.SerializeObject(sent));
+                    SOrderStatusDialog.MdlOrderItem uploaded = JsonConvert.DeserializeObject<SOrderStatusDialog.MdlOrderItem>(result);
+                    if (uploaded.Error)
+                    {
+                        Toast.MakeText(this, "The items do not fit this order", ToastLength.Short).Show();
+                        return;
+                    }
+                    ScanQtyTxtV.Text = uploaded.lst.Sum(line => line.FullfilQty) + "/" + uploaded.lst.Sum(line => line.OrderQty);
+                    items.RemoveAll(sent.Contains);
+                    adapter.NotifyDataSetChanged();
+                    Toast.MakeText(this, "Items transferred", ToastLength.Short).Show();
                 }
-                ScanQtyTxtV.Text = uploaded.lst.Sum(line => line.FullfilQty) + "/" + uploaded.lst.Sum(line => line.OrderQty);
-                items.Clear();
-                adapter.NotifyDataSetChanged();
-                Toast.MakeText(this, "Items transferred", ToastLength.Short).Show();
             }
             catch (WebException)
             {

@@ -36,20 +36,23 @@ namespace renroria.TransferItemModule
             SalesOrderRecyclerV.SetLayoutManager(new LinearLayoutManager(this));
         }
 
-        protected override void OnResume()
+        protected override async void OnResume()
         {
             base.OnResume();
             string agentCustomerName = PreferenceManager.GetDefaultSharedPreferences(this).GetString("AgentCustomerName", "");
             try
             {
-                string result = new WebClient().DownloadString("http://orders.example/SalesOrder_WS/api/Sales/DownloadSalesOrder?AgentCode=" + Uri.EscapeDataString(agentCustomerName));
-                OrderSalesMdl orderSalesMdl = JsonConvert.DeserializeObject<OrderSalesMdl>(result);
-                if (orderSalesMdl.Error)
+                using (var webclient = new WebClient())
                 {
-                    Toast.MakeText(this, "No Sales Order available", ToastLength.Short).Show();
-                    return;
+                    string result = await webclient.DownloadStringTaskAsync("http://orders.example/SalesOrder_WS/api/Sales/DownloadSalesOrder?AgentCode=" + Uri.EscapeDataString(agentCustomerName));
+                    OrderSalesMdl orderSalesMdl = JsonConvert.DeserializeObject<OrderSalesMdl>(result);
+                    if (orderSalesMdl.Error)
+                    {
+                        Toast.MakeText(this, "No Sales Order available", ToastLength.Short).Show();
+                        return;
+                    }
+                    SalesOrderRecyclerV.SetAdapter(new SOrderMainAdapter(this, SalesOrderRecyclerV, orderSalesMdl.lst));
                 }
-                SalesOrderRecyclerV.SetAdapter(new SOrderMainAdapter(this, SalesOrderRecyclerV, orderSalesMdl.lst));
             }
             catch (WebException)
             {
