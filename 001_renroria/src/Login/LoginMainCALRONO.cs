@@ -32,8 +32,8 @@ namespace renroria.Login
         //for UI
         Button LoginBtn;
 
-        public static EditText UsernameTxt;
-        public static EditText PasswordTxt;
+        EditText UsernameTxt;
+        EditText PasswordTxt;
         CheckBox RememberCheckbox;
         TextView ValidatTxtview;
 
