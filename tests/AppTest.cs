@@ -46,6 +46,7 @@ namespace renroria.Tests
         // In the portal's place: answers each call after delay ms with this body, or with 503 for null.
         protected void Answer(string body, int delay = 0)
         {
+            answering?.Stop();
             answering = new TcpListener(IPAddress.Loopback, 0);
             answering.Start();
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)answering.LocalEndpoint).Port);
@@ -60,11 +61,9 @@ namespace renroria.Tests
                         using (client)
                         {
                             var stream = client.GetStream();
-                            var head = new List<byte>();
-                            var buffer = new byte[4096];
-                            for (int n; !System.Text.Encoding.ASCII.GetString(head.ToArray()).Contains("\r\n\r\n") && (n = stream.Read(buffer)) > 0;)
+                            var head = new StreamReader(stream);
+                            while (!string.IsNullOrEmpty(head.ReadLine()))
                             {
-                                head.AddRange(buffer.Take(n));
                             }
                             await Task.Delay(delay);
                             stream.Write(System.Text.Encoding.UTF8.GetBytes((body == null ? "HTTP/1.1 503 Service Unavailable" : "HTTP/1.1 200 OK") + "\r\nContent-Length: "
