@@ -1,4 +1,4 @@
-// Part of the stand-in of the Android host: the JNI layer the binding 002_IN calls, a table of handles with stand-in Java peers behind them.
+// Part of the stand-in of the Android host: the JNI layer the binding IN calls, a table of handles with stand-in Java peers behind them.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
