@@ -313,7 +313,7 @@ namespace IN.GalaxyOfAndroid.SpinerDialogLib
     public interface IOnSpinerItemClick : IJavaObject {
 
         // Metadata.xml XPath method reference: path="/api/package[@name='in.galaxyofandroid.spinerdialog']/interface[@name='OnSpinerItemClick']/method[@name='onClick' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='int']]"
-        [Register ("onClick", "(Ljava/lang/String;I)V", "GetOnClick_Ljava_lang_String_IHandler:IN.GalaxyOfAndroid.SpinerDialogLib.IOnSpinerItemClickInvoker, BrareTix")]
+        [Register ("onClick", "(Ljava/lang/String;I)V", "GetOnClick_Ljava_lang_String_IHandler:IN.GalaxyOfAndroid.SpinerDialogLib.IOnSpinerItemClickInvoker, IN")]
         void OnClick (string item, int position);
 
     }
