@@ -21,7 +21,7 @@ namespace renroria.HelperTransferItem
         ISharedPreferences prefs;
         ISharedPreferencesEditor editor;
 
-        Button loseBtn;
+        Button closeBtn;
         TextView TotalQFTxtV;
 
 
@@ -53,8 +53,8 @@ namespace renroria.HelperTransferItem
             AgentCode = prefs.GetString("AgentCustomerName", "");
             OrderNo = prefs.GetString("OrderNo", "");
 
-            loseBtn = view.FindViewById<Button>(Resource.Id.FinishDialogBtn);
-            loseBtn.Click += (asda, asd) =>
+            closeBtn = view.FindViewById<Button>(Resource.Id.FinishDialogBtn);
+            closeBtn.Click += (sender, e) =>
             {
             Dismiss();
             };
@@ -121,7 +121,6 @@ namespace renroria.HelperTransferItem
                                 {
                                     editor.PutString("orderSalesMdl", "");
                                     editor.Commit();
-                                    var dsa = string.Format("{0}Response contained an empty body...", httpResponse.StatusCode.ToString());
                                     return mdlOrderItem;
                                 }
                                 else if (mdlOrderItem.Error == true)
@@ -137,13 +136,12 @@ namespace renroria.HelperTransferItem
                                     if (mdlOrderItem.Error == false)
                                     {
                                         orderItem = mdlOrderItem.lst;
-                                        string ODRNO = mdlOrderItem.OrderNo;
 
                                         editor.PutString("orderSalesMdl", result);
-                                        editor.PutString("orderno", ODRNO);
+                                        editor.PutString("orderno", mdlOrderItem.OrderNo);
                                         editor.Commit();
 
-                                        TotalQFTxtV.Text = mdlOrderItem.lst.Sum(Allitem => Allitem.OrderQty).ToString();
+                                        TotalQFTxtV.Text = mdlOrderItem.lst.Sum(item => item.OrderQty).ToString();
                                         return mdlOrderItem;
                                     }
                                     else
@@ -160,28 +158,24 @@ namespace renroria.HelperTransferItem
                             if (httpResponse.StatusCode == HttpStatusCode.RequestTimeout)
                             {
                                 Toast.MakeText(Activity, "Connection Timeout: B2", ToastLength.Short).Show();
-                                var errText = httpResponse.StatusCode.ToString();
                                 return mdlOrderItem;
                             }
                             else if (httpResponse.StatusCode == HttpStatusCode.GatewayTimeout)
                             {
                                 Toast.MakeText(Activity, "Connection Timeout: B3" + httpResponse.StatusCode.ToString(), ToastLength.Short).Show();
-                                var errText = httpResponse.StatusCode.ToString();
                                 return mdlOrderItem;
                             }
                             else
                             {
-                                var errText = httpResponse.StatusCode.ToString();
                                 return mdlOrderItem;
                             }
                         }
                     }
                 }
             }
-            catch (WebException we)
+            catch (WebException)
             {
                 Toast.MakeText(Activity, "Connection Timeout V04", ToastLength.Short).Show();
-                var errText = we.ToString();
                 return mdlOrderItem;
             }
         }
