@@ -19,14 +19,14 @@ namespace renroria.HelperTransferItem
         // Event handler for item clicks:
         public event EventHandler<SOrderMainAdapterClickEventArgs> ItemClick;
 
-        private SalesOrderMain salesOrderMAin;
+        private SalesOrderMain salesOrderMain;
         private RecyclerView recyclerView;
         List<SalesMdl> salesOrderItems;
 
         // Load the adapter with the sales orders at construction time:
-        public SOrderMainAdapter(SalesOrderMain salesOrderMAins, RecyclerView recyclerViews, List<SalesMdl> data)
+        public SOrderMainAdapter(SalesOrderMain salesOrderMains, RecyclerView recyclerViews, List<SalesMdl> data)
         {
-            salesOrderMAin = salesOrderMAins;
+            salesOrderMain = salesOrderMains;
             recyclerView = recyclerViews;
             salesOrderItems = data;
         }
@@ -45,8 +45,6 @@ namespace renroria.HelperTransferItem
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder viewHolder, int position)
         {
-            var item = salesOrderItems[position];
-
             var holder = viewHolder as SOrderMainAdapterViewHolder;
 
             holder.SOrderNumberTxtV.Text = salesOrderItems[position].OrderNo;
@@ -54,7 +52,7 @@ namespace renroria.HelperTransferItem
             holder.SOrderQuntyTxtV.Text = salesOrderItems[position].OrderQty.ToString()
                 + "/" + salesOrderItems[position].FullfilQty.ToString();
 
-            ISharedPreferences prefs = PreferenceManager.GetDefaultSharedPreferences(salesOrderMAin);
+            ISharedPreferences prefs = PreferenceManager.GetDefaultSharedPreferences(salesOrderMain);
             ISharedPreferencesEditor editor = prefs.Edit();
             if (!holder.SalesScanBtn.HasOnClickListeners)
             {
@@ -70,9 +68,9 @@ namespace renroria.HelperTransferItem
                     editor.PutString("OrderQty", salesOrderItems[pos].OrderQty.ToString());
                     editor.Commit();
 
-                    Intent i = new Intent(salesOrderMAin, typeof(SOrderScanItems));
-                    Toast.MakeText(salesOrderMAin, holder.SOrderNumberTxtV.Text, ToastLength.Short).Show();
-                    salesOrderMAin.StartActivity(i);
+                    Intent i = new Intent(salesOrderMain, typeof(SOrderScanItems));
+                    Toast.MakeText(salesOrderMain, holder.SOrderNumberTxtV.Text, ToastLength.Short).Show();
+                    salesOrderMain.StartActivity(i);
                 };
             }
 
@@ -95,7 +93,7 @@ namespace renroria.HelperTransferItem
         {
             // Display a toast that briefly shows the enumeration of the selected photo:
             int photoNum = position + 1;
-            Toast.MakeText(salesOrderMAin, "This is photo number " + photoNum, ToastLength.Short).Show();
+            Toast.MakeText(salesOrderMain, "This is photo number " + photoNum, ToastLength.Short).Show();
 
         }
         void OnClick(int position)
