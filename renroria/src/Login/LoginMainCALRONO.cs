@@ -182,7 +182,7 @@ namespace renroria.Login
                                 return;
                             }
 
-                            Intent MAinActivityIntent = new Intent(this, typeof(Mergin.MainActivity));
+                            Intent mainActivityIntent = new Intent(this, typeof(Mergin.MainActivity));
                             ISharedPreferencesEditor eUpdate = PreferenceManager.GetDefaultSharedPreferences(this).Edit();
 
                             string getMacAddress = GetMacAddress();
@@ -197,14 +197,14 @@ namespace renroria.Login
 
                             //End Logout Process
 
-                            MAinActivityIntent.PutExtra("FullName", accLogin[0].FullName);
-                            MAinActivityIntent.PutExtra("AgentCode", accLogin[0].AgentCode);
-                            MAinActivityIntent.PutExtra("Tel", accLogin[0].Tel);
-                            MAinActivityIntent.PutExtra("GroupCode", accLogin[0].GroupCode);
-                            MAinActivityIntent.PutExtra("AgentLevelCode", accLogin[0].AgentLevelCode);
+                            mainActivityIntent.PutExtra("FullName", accLogin[0].FullName);
+                            mainActivityIntent.PutExtra("AgentCode", accLogin[0].AgentCode);
+                            mainActivityIntent.PutExtra("Tel", accLogin[0].Tel);
+                            mainActivityIntent.PutExtra("GroupCode", accLogin[0].GroupCode);
+                            mainActivityIntent.PutExtra("AgentLevelCode", accLogin[0].AgentLevelCode);
 
-                            MAinActivityIntent.PutExtra("Updates", accLogin[0].Updates);
-                            MAinActivityIntent.PutExtra("TC_Url", accLogin[0].TC_Url);
+                            mainActivityIntent.PutExtra("Updates", accLogin[0].Updates);
+                            mainActivityIntent.PutExtra("TC_Url", accLogin[0].TC_Url);
 
                             eUpdate.PutString("Updates", accLogin[0].Updates);
                             eUpdate.PutString("TC_Url", accLogin[0].TC_Url);
@@ -250,7 +250,7 @@ namespace renroria.Login
                             new Handler(Looper.MainLooper).PostDelayed(() =>
                             {
                                 this.FinishAffinity();
-                                this.StartActivity(MAinActivityIntent);
+                                this.StartActivity(mainActivityIntent);
                             }, 2500);
                             return;
                         }
@@ -296,9 +296,9 @@ namespace renroria.Login
 
         public static JsonValue GetAgentData(string AgentID, string AgentPassword)
         {
-            return FetchWeatherAsync("http://agent-portal.example/LKSWS/GetAgentDataDefault.aspx?AgentCode=" + Uri.EscapeDataString(AgentID) + "&password=" + Uri.EscapeDataString(AgentPassword));
+            return FetchJson("http://agent-portal.example/LKSWS/GetAgentDataDefault.aspx?AgentCode=" + Uri.EscapeDataString(AgentID) + "&password=" + Uri.EscapeDataString(AgentPassword));
         }
-        private static JsonValue FetchWeatherAsync(string url)
+        private static JsonValue FetchJson(string url)
         {
             HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(new Uri(url));
             httpWebRequest.ContentType = "application/json";
