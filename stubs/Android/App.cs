@@ -467,11 +467,17 @@ namespace Android.OS
         }
     }
 
+    public enum BuildVersionCodes
+    {
+        Kitkat = 19,
+        P = 28
+    }
+
     public static class Build
     {
         public static class VERSION
         {
-            public static int SdkInt => 28;
+            public static BuildVersionCodes SdkInt => BuildVersionCodes.P;
         }
     }
 }

@@ -58,7 +58,7 @@ namespace renroria.Fragments
             WebviewMain.LoadUrl("http://agentportal.example/redirect/index.html");
 
             //Optimized Acceleration Web Load (Hardware Rendering)
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 19)
+            if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.Kitkat)
             {
                 // chromium, enable hardware acceleration
                 WebviewMain.Settings.SetRenderPriority(WebSettings.RenderPriority.High);

@@ -56,7 +56,7 @@ namespace renroria.Fragments
             WebviewMain.LoadUrl("http://agentportal.example/v2/myprofile.aspx?id=" + currentAgent);
 
             //Optimized Acceleration Web Load (Hardware Rendering)
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 19)
+            if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.Kitkat)
             {
                 // chromium, enable hardware acceleration
                 WebviewMain.Settings.SetRenderPriority(WebSettings.RenderPriority.High);
