@@ -89,15 +89,15 @@ namespace renroria.HelperTransferItem
             {
                 wrapper.DelCheck.CheckedChange += (sender, ev) =>
                 {
-                    var s = (int)wrapper.DelCheck.Tag;
+                    var pos = (int)wrapper.DelCheck.Tag;
 
                     if (ev.IsChecked)
                     {                    
-                        IEList.ElementAt(s).IsSelected = true;
+                        IEList.ElementAt(pos).IsSelected = true;
                     }
                     else
                     {
-                        IEList.ElementAt(s).IsSelected = false;
+                        IEList.ElementAt(pos).IsSelected = false;
                     }
                 };
             }
